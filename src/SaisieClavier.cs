@@ -1,0 +1,54 @@
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.SceneManagement;
+
+public class SaisieClavier : MonoBehaviour
+{
+    TouchScreenKeyboard clavier;
+    public Text txt;
+
+    public void OpenKeyboard()
+    {
+
+        // The keyboard opens with empty text.
+        clavier = TouchScreenKeyboard.Open("", TouchScreenKeyboardType.Default);
+
+
+    }
+
+    void Update()
+    {
+        // Acts only after a keyboard was opened and has closed again.
+        if (TouchScreenKeyboard.visible == false && clavier != null)
+        {
+            if (clavier.status == TouchScreenKeyboard.Status.Done)
+            {
+                // Only these three exact spellings are accepted.
+                if (clavier.text == "Supplice")
+                {
+                    SceneManager.LoadScene("Reussi");
+                }
+                if (clavier.text == "SUPPLICE")
+                {
+                    SceneManager.LoadScene("Reussi");
+                }
+                // This else belongs to this check alone, so it also runs after the two spellings
+                // above.
+                if (clavier.text == "supplice")
+                {
+                    SceneManager.LoadScene("Reussi");
+                }
+                else
+                {
+                    txt.text = "Dommage";
+                    // Dropping the reference stops further checks until OpenKeyboard is called
+                    // again.
+                    clavier = null;
+                }
+
+
+
+            }
+        }
+    }
+}
