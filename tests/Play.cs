@@ -1,0 +1,28 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+
+// The stand-in's state is static, so the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>The host's part, as the engine joins the scripts.</summary>
+static class Play
+{
+    public static string Scene => SceneManager.GetActiveScene().name;
+
+    public static void NewScene() => SceneManager.LoadScene("Test");
+
+    public static void Frames(int count, float length = 0.25f, bool click = false)
+    {
+        for (var i = 0; i < count; i++) Engine.Frame(length, click && i == 0);
+    }
+
+    public static T Add<T>() where T : Component, new() => new GameObject(typeof(T).Name).AddComponent<T>();
+
+    public static GameObject Hidden(string name)
+    {
+        var gameObject = new GameObject(name);
+        gameObject.SetActive(false);
+        return gameObject;
+    }
+}
