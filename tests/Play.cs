@@ -19,6 +19,17 @@ static class Play
 
     public static T Add<T>() where T : Component, new() => new GameObject(typeof(T).Name).AddComponent<T>();
 
+    /// <summary>The music that carries over, created under a scene object the first time.</summary>
+    public static GameObject Music()
+    {
+        if (BGSoundScript.Instance != null) return BGSoundScript.Instance.gameObject;
+        var music = new GameObject("Music");
+        music.transform.parent = new GameObject("Scene").transform;
+        music.AddComponent<AudioSource>();
+        music.AddComponent<BGSoundScript>();
+        return music;
+    }
+
     public static GameObject Hidden(string name)
     {
         var gameObject = new GameObject(name);
