@@ -30,6 +30,17 @@ static class Play
         return music;
     }
 
+    /// <summary>A new scene with a started SoundManagerScript; returns its AudioSource.</summary>
+    public static AudioSource Sounds()
+    {
+        NewScene();
+        var manager = new GameObject("SoundManager");
+        var source = manager.AddComponent<AudioSource>();
+        manager.AddComponent<SoundManagerScript>();
+        Frames(1);
+        return source;
+    }
+
     public static GameObject Hidden(string name)
     {
         var gameObject = new GameObject(name);
