@@ -28,13 +28,11 @@ public class SaisieClavier : MonoBehaviour
                 {
                     SceneManager.LoadScene("Reussi");
                 }
-                if (clavier.text == "SUPPLICE")
+                else if (clavier.text == "SUPPLICE")
                 {
                     SceneManager.LoadScene("Reussi");
                 }
-                // This else belongs to this check alone, so it also runs after the two spellings
-                // above.
-                if (clavier.text == "supplice")
+                else if (clavier.text == "supplice")
                 {
                     SceneManager.LoadScene("Reussi");
                 }
