@@ -179,7 +179,7 @@ namespace UnityEngine
 
         public static TouchScreenKeyboard Open(string text, TouchScreenKeyboardType type)
         {
-            var keyboard = new TouchScreenKeyboard { text = text };
+            var keyboard = new TouchScreenKeyboard();
             visible = true;
             var line = Console.ReadLine();
             visible = false;
